@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class appearingSpike : MonoBehaviour
+{
+    public GameObject cube;
+    public GameObject Spike;
+
+    void OnCollisionEnter2D(Collision2D col)
+    {
+        if (col.transform.CompareTag("player"))
+        {
+            
+        }
+        // Runs for every collider that touches, whatever its tag.
+        Spike.SetActive(true);
+    }
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public class timerLvl1AfterStart : timerLvl1
+{
+    /// <summary>
+    /// Hides the base field and is never set, so it stays 0.
+    /// </summary>
+    private float startTime;
+    // Update is called once per frame
+    void Update()
+    {
+
+        // With startTime at 0, this is time since the game started.
+        float t = Time.time - startTime;
+
+        string minus = ((int)t / 60).ToString();
+        string sekunden = (t % 60).ToString("f2");
+        timerText.text = minus + ":" + sekunden;
+        // Forced every frame, so a 0 or 0.3 set elsewhere lasts at most until this runs.
+        Time.timeScale = 1f;
+
+    }
+}

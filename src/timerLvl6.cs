@@ -1,0 +1,27 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class timerLvl6 : MonoBehaviour
+{
+    public Text timerText;
+    private float startTime;
+
+    private void Awake()
+    {
+        // Keeps the text object across loads. It must be a scene root for that.
+        DontDestroyOnLoad(timerText.gameObject);
+    }
+    // Update is called once per frame
+    void Update()
+    {
+        // startTime stays 0, so the display is Time.time. For example, 600 shows "10:0.00".
+        float t = Time.time - startTime;
+
+        string minus = ((int)t / 60).ToString();
+        string sekunden = (t % 60).ToString("f2");
+        timerText.text = minus + ":" + sekunden;
+
+
+
+    }
+}
