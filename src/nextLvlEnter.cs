@@ -6,7 +6,7 @@ public class nextLvlEnter : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        
+        CheckReturnKey();
     }
 
     /// <summary>
