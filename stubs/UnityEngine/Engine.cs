@@ -63,9 +63,9 @@ namespace UnityEngine
 
             foreach (var c in coroutines.ToArray())
             {
+                if (Runs(c.owner) && (c.frame == frameCount || realtime < c.resumeAt)) continue;
                 coroutines.Remove(c);
-                if (Runs(c.owner) && (c.frame == frameCount || realtime < c.resumeAt)) coroutines.Add(c);
-                else if (Runs(c.owner)) Step(c.owner, c.routine);
+                if (Runs(c.owner)) Step(c.owner, c.routine);
             }
 
             foreach (var d in toDestroy.ToArray())
