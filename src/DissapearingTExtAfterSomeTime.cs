@@ -22,11 +22,10 @@ public class DissapearingTExtAfterSomeTime : MonoBehaviour
 
     public void Update()
     {
-        // Once set, the flag is never cleared, so a fresh coroutine starts every frame after the
-        // first touch.
         if (textIsActive)
         {
             DestroyTextAfterTime();
+            textIsActive = false;
         }
     }
 

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>One test a job of shared/JOBS.md, played through the game's scripts.</summary>
+/// <summary>One test a job, played through the game's scripts.</summary>
 public class JobTests : GameTest
 {
     [Fact]
@@ -371,6 +371,11 @@ public class JobTests : GameTest
         Frames();
         Assert.False(arrow.arrow.activeSelf);
         Frames(4);
+        Assert.Equal((false, false), (hint.text.activeSelf, hint.pointyArrow.activeSelf));
+        Engine.Touch(player, hint.gameObject);
+        Frames(4);
+        Assert.Equal((true, true), (hint.text.activeSelf, hint.pointyArrow.activeSelf));
+        Frames();
         Assert.Equal((false, false), (hint.text.activeSelf, hint.pointyArrow.activeSelf));
     }
 
