@@ -117,7 +117,6 @@ public class JobTests : GameTest
             Assert.Equal(1f, Time.timeScale);
             foreach (var name in shown.Split(' ', StringSplitOptions.RemoveEmptyEntries)) Assert.True(Field(name).activeSelf, name);
             foreach (var name in hidden.Split(' ', StringSplitOptions.RemoveEmptyEntries)) Assert.False(Field(name).activeSelf, name);
-            player = Find(playerTag);
         }
     }
 
