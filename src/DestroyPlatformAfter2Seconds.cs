@@ -16,8 +16,10 @@ public class DestroyPlatformAfter2Seconds : MonoBehaviour
     }
     void OnCollisionEnter2D(Collision2D col)
     {
-        col.transform.CompareTag("player");
-        DestroylatformWithSpring();
+        if (col.transform.CompareTag("player"))
+        {
+            DestroylatformWithSpring();
+        }
     }
     IEnumerator DestroyPlatform()
     {

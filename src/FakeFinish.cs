@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Swaps the real flag for the fake one and shows the message on any collision.
+/// Swaps the real flag for the fake one and shows the message when the player touches it.
 /// </summary>
 public class FakeFinish : MonoBehaviour
 {
@@ -12,10 +12,11 @@ public class FakeFinish : MonoBehaviour
 
     void OnCollisionEnter2D(Collision2D col)
     {
-        col.transform.CompareTag("player");
-        // Runs whatever collides, since the tag check result is not used.
-        Dflag.SetActive(false);
-        Aflag.SetActive(true);
-        text.SetActive(true);
+        if (col.transform.CompareTag("player"))
+        {
+            Dflag.SetActive(false);
+            Aflag.SetActive(true);
+            text.SetActive(true);
+        }
     }
 }

@@ -21,13 +21,14 @@ public class GameOve2Secondsr : MonoBehaviour
 
     public void OnCollisionEnter2D(Collision2D col)
     {
-        col.transform.CompareTag("player");
-        // Any collision counts as a death here because the tag check result is not used.
-        playerIsDead = true;
-        Destroy(cube.gameObject);
-        // Freezing time still lets the panel appear, since the coroutine waits in real time.
-        Time.timeScale = 0;
-        playerDead();
+        if (col.transform.CompareTag("player"))
+        {
+            playerIsDead = true;
+            Destroy(cube.gameObject);
+            // Freezing time still lets the panel appear, since the coroutine waits in real time.
+            Time.timeScale = 0;
+            playerDead();
+        }
     }
 
     IEnumerator setActivePanel()

@@ -7,8 +7,9 @@ public class PatformDisapears : MonoBehaviour
 
     void OnCollisionEnter2D(Collision2D col)
     {
-        col.transform.CompareTag("player");
-        // Hides the platform on any collision, player or not.
-        Platform.SetActive(false);
+        if (col.transform.CompareTag("player"))
+        {
+            Platform.SetActive(false);
+        }
     }
 }

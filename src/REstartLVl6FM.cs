@@ -18,6 +18,7 @@ public class REstartLVl6FM : MonoBehaviour
 
         if (Input.GetKeyDown(KeyCode.R))
         {
+            Pause.GameIsPaused = false;
             // With no player the death was already counted, so reloading adds nothing.
             if (currentPlayer == null)
             {
@@ -43,6 +44,7 @@ public class REstartLVl6FM : MonoBehaviour
     /// </summary>
     public void restartLvl6()
     {
+        Pause.GameIsPaused = false;
         if (currentPlayer == null)
         {
             SceneManager.LoadScene("Level6part1");

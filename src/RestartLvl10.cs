@@ -13,6 +13,7 @@ public class RestartLvl10 : MonoBehaviour
         currentPlayer = GameObject.FindGameObjectWithTag("player");
         if (Input.GetKeyDown(KeyCode.R))
         {
+            Pause.GameIsPaused = false;
             if (currentPlayer == null)
             {
                 SceneManager.LoadScene("Level10");
@@ -34,6 +35,7 @@ public class RestartLvl10 : MonoBehaviour
 
     public void restartLvl10()
     {
+        Pause.GameIsPaused = false;
         if (currentPlayer == null)
         {
             SceneManager.LoadScene("Level10");

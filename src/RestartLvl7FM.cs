@@ -13,6 +13,7 @@ public class RestartLvl7FM : MonoBehaviour
         currentPlayer = GameObject.FindGameObjectWithTag("player");
         if (Input.GetKeyDown(KeyCode.R))
         {
+            Pause.GameIsPaused = false;
             if (currentPlayer == null)
             {
                 SceneManager.LoadScene("Level7part2");
@@ -33,6 +34,7 @@ public class RestartLvl7FM : MonoBehaviour
 
     public void restartLvl7()
     {
+        Pause.GameIsPaused = false;
         if (currentPlayer == null)
         {
             SceneManager.LoadScene("Level7part2");

@@ -15,11 +15,10 @@ public class Spikes : MonoBehaviour
         if (col.transform.CompareTag("player"))
         {
             gameOver.SetActive(true);
+            Time.timeScale = 0f;
+            playerIsDead = true;
+            Destroy(cube.gameObject);
         }
-        // Time stops on contact with any collider, whatever its tag.
-        Time.timeScale = 0f;
-        playerIsDead = true;
-        Destroy(cube.gameObject);
         
     }
 }

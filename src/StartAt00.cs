@@ -17,7 +17,7 @@ public class StartAt00 : MonoBehaviour
     {
         // This is the time at which the current scene loaded. For example, with Time.time at 50
         // and 7.5 s since the load, it shows "0:42.50".
-        float t = Time.time - Time.timeSinceLevelLoad;
+        float t = Mathf.Round((Time.time - Time.timeSinceLevelLoad) * 100) / 100;
 
         string minus = ((int)t / 60).ToString();
         string sekunden = (t % 60).ToString("f2");

@@ -9,9 +9,7 @@ public class appearingSpike : MonoBehaviour
     {
         if (col.transform.CompareTag("player"))
         {
-            
+            Spike.SetActive(true);
         }
-        // Runs for every collider that touches, whatever its tag.
-        Spike.SetActive(true);
     }
 }

@@ -19,10 +19,8 @@ public class arrowGoneAfter1sec : MonoBehaviour
     {
         if (col.transform.CompareTag("player"))
         {
-
+            DestroylatformWithSpring();
         }
-        // Any collision starts the timer, not only the player's.
-        DestroylatformWithSpring();
     }
 
     IEnumerator DestroyPlatform()

@@ -10,9 +10,7 @@ public class sikeGoBackDissapears : MonoBehaviour
     {
         if (col.transform.CompareTag("player"))
         {
-
+            text.SetActive(false);
         }
-        // The text hides on contact with any collider, whatever its tag.
-        text.SetActive(false);
     }
 }

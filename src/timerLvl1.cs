@@ -27,7 +27,7 @@ public class timerLvl1 : MonoBehaviour
       
         // Time.time is scaled, so slow motion and pauses slow the clock. For example, t = 75.256
         // shows "1:15.26".
-        float t = Time.time - startTime;
+        float t = Mathf.Round((Time.time - startTime) * 100) / 100;
 
         string minus = ((int)t / 60).ToString();
         string sekunden = (t % 60).ToString("f2");

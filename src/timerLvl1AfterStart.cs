@@ -13,7 +13,7 @@ public class timerLvl1AfterStart : timerLvl1
     {
 
         // With startTime at 0, this is time since the game started.
-        float t = Time.time - startTime;
+        float t = Mathf.Round((Time.time - startTime) * 100) / 100;
 
         string minus = ((int)t / 60).ToString();
         string sekunden = (t % 60).ToString("f2");

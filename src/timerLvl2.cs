@@ -19,7 +19,7 @@ public class timerLvl2 : MonoBehaviour
 
         // startTime is never assigned, so this is Time.time since launch. For example, 125.5 shows
         // "2:5.50".
-        float t = Time.time - startTime;
+        float t = Mathf.Round((Time.time - startTime) * 100) / 100;
 
         string minus = ((int)t / 60).ToString();
         string sekunden = (t % 60).ToString("f2");

@@ -15,7 +15,7 @@ public class timerLvl3 : MonoBehaviour
     void Update()
     {
         // startTime stays 0, so the display follows Time.time. For example, 61.0 shows "1:1.00".
-        float t = Time.time - startTime;
+        float t = Mathf.Round((Time.time - startTime) * 100) / 100;
 
         string minus = ((int)t / 60).ToString();
         string sekunden = (t % 60).ToString("f2");

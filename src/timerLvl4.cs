@@ -15,8 +15,8 @@ public class timerLvl4 : MonoBehaviour
     void Update()
     {
         // startTime stays 0, so the display follows Time.time. For example, 59.999 shows
-        // "0:60.00".
-        float t = Time.time - startTime;
+        // "1:0.00".
+        float t = Mathf.Round((Time.time - startTime) * 100) / 100;
 
         string minus = ((int)t / 60).ToString();
         string sekunden = (t % 60).ToString("f2");

@@ -15,7 +15,7 @@ public class timerLvl5 : MonoBehaviour
     void Update()
     {
         // startTime stays 0, so the display is Time.time. For example, 3.5 shows "0:3.50".
-        float t = Time.time - startTime;
+        float t = Mathf.Round((Time.time - startTime) * 100) / 100;
 
         string minus = ((int)t / 60).ToString();
         string sekunden = (t % 60).ToString("f2");

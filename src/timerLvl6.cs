@@ -15,7 +15,7 @@ public class timerLvl6 : MonoBehaviour
     void Update()
     {
         // startTime stays 0, so the display is Time.time. For example, 600 shows "10:0.00".
-        float t = Time.time - startTime;
+        float t = Mathf.Round((Time.time - startTime) * 100) / 100;
 
         string minus = ((int)t / 60).ToString();
         string sekunden = (t % 60).ToString("f2");

@@ -54,6 +54,10 @@ public class RuleTests : GameTest
         trap.gameOver = Obj(active: false);
         trap.cube = Obj("player");
         Frames();
+        Engine.Touch(Obj(), trap.gameObject);
+        Frames(7);
+        Assert.Equal((1f, false), (Time.timeScale, trap.gameOver.activeSelf));
+        Assert.True(trap.cube);
         Engine.Touch(trap.cube, trap.gameObject);
         Frames(6);
         Assert.Equal((0f, false), (Time.timeScale, trap.gameOver.activeSelf));
@@ -80,16 +84,18 @@ public class RuleTests : GameTest
     }
 
     [Fact]
-    public void SpikesStopTimeOnAnyTouchAndShowThePanelAtOnceForThePlayer()
+    public void SpikesStopTimeAndShowThePanelAtOnceOnlyForThePlayer()
     {
         var spikes = Add<Spikes>();
         spikes.gameOver = Obj(active: false);
         spikes.cube = Obj("player");
         Frames();
         Engine.Touch(Obj(), spikes.gameObject);
-        Assert.Equal((false, 0f), (spikes.gameOver.activeSelf, Time.timeScale));
+        Frames();
+        Assert.Equal((false, 1f, false), (spikes.gameOver.activeSelf, Time.timeScale, Spikes.playerIsDead));
+        Assert.True(spikes.cube);
         Engine.Touch(spikes.cube, spikes.gameObject);
-        Assert.True(spikes.gameOver.activeSelf);
+        Assert.Equal((true, 0f), (spikes.gameOver.activeSelf, Time.timeScale));
         Assert.True(Spikes.playerIsDead);
         Frames();
         Assert.False(spikes.cube);
@@ -159,6 +165,6 @@ public class RuleTests : GameTest
         foreach (var part in new MonoBehaviour[] { appear, timed, vanish, spike }) Engine.Touch(Obj(), part.gameObject);
         Frames(8);
         Assert.Equal((false, false, true), (appear.Platform.activeSelf, appear.Platform1.activeSelf, timed.Platform.activeSelf));
-        Assert.Equal((false, true), (vanish.Platform.activeSelf, spike.Spike.activeSelf));
+        Assert.Equal((true, false), (vanish.Platform.activeSelf, spike.Spike.activeSelf));
     }
 }
