@@ -4,11 +4,17 @@ public class Pause : MonoBehaviour
 {
     public GameObject pauseMenu;
     /// <summary>
-    /// Static so the pause state is shared by every Pause instance and survives while scenes
-    /// change.
+    /// Static so the pause state is shared by every Pause instance; a scene's Pause clears it
+    /// when it starts.
     /// </summary>
     public static bool GameIsPaused = false;
     public GameObject RForRestartButton;
+
+    void Start()
+    {
+        // A newly loaded scene's pause menu starts hidden, so the flag must not say paused.
+        GameIsPaused = false;
+    }
 
     // Update is called once per frame
     void Update()

@@ -18,7 +18,6 @@ public class REstartLVl6FM : MonoBehaviour
 
         if (Input.GetKeyDown(KeyCode.R))
         {
-            Pause.GameIsPaused = false;
             // With no player the death was already counted, so reloading adds nothing.
             if (currentPlayer == null)
             {
@@ -44,7 +43,6 @@ public class REstartLVl6FM : MonoBehaviour
     /// </summary>
     public void restartLvl6()
     {
-        Pause.GameIsPaused = false;
         if (currentPlayer == null)
         {
             SceneManager.LoadScene("Level6part1");

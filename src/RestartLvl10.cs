@@ -13,7 +13,6 @@ public class RestartLvl10 : MonoBehaviour
         currentPlayer = GameObject.FindGameObjectWithTag("player");
         if (Input.GetKeyDown(KeyCode.R))
         {
-            Pause.GameIsPaused = false;
             if (currentPlayer == null)
             {
                 SceneManager.LoadScene("Level10");
@@ -35,7 +34,6 @@ public class RestartLvl10 : MonoBehaviour
 
     public void restartLvl10()
     {
-        Pause.GameIsPaused = false;
         if (currentPlayer == null)
         {
             SceneManager.LoadScene("Level10");

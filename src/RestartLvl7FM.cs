@@ -13,7 +13,6 @@ public class RestartLvl7FM : MonoBehaviour
         currentPlayer = GameObject.FindGameObjectWithTag("player");
         if (Input.GetKeyDown(KeyCode.R))
         {
-            Pause.GameIsPaused = false;
             if (currentPlayer == null)
             {
                 SceneManager.LoadScene("Level7part2");
@@ -34,7 +33,6 @@ public class RestartLvl7FM : MonoBehaviour
 
     public void restartLvl7()
     {
-        Pause.GameIsPaused = false;
         if (currentPlayer == null)
         {
             SceneManager.LoadScene("Level7part2");

@@ -13,7 +13,6 @@ public class RestartLvl8 : MonoBehaviour
         currentPlayer = GameObject.FindGameObjectWithTag("player");
         if (Input.GetKeyDown(KeyCode.R))
         {
-            Pause.GameIsPaused = false;
             if (currentPlayer == null)
             {
                 SceneManager.LoadScene("Level8");
@@ -34,7 +33,6 @@ public class RestartLvl8 : MonoBehaviour
 
     public void restartLvl8()
     {
-        Pause.GameIsPaused = false;
         if (currentPlayer == null)
         {
             SceneManager.LoadScene("Level8");

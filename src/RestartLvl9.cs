@@ -13,7 +13,6 @@ public class RestartLvl9 : MonoBehaviour
         currentPlayer = GameObject.FindGameObjectWithTag("player");
         if (Input.GetKeyDown(KeyCode.R))
         {
-            Pause.GameIsPaused = false;
             if (currentPlayer == null)
             {
                 SceneManager.LoadScene("Level9");
@@ -34,7 +33,6 @@ public class RestartLvl9 : MonoBehaviour
 
     public void restartLvl9()
     {
-        Pause.GameIsPaused = false;
         if (currentPlayer == null)
         {
             SceneManager.LoadScene("Level9");
