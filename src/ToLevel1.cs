@@ -10,9 +10,9 @@ public class ToLevel1 : MonoBehaviour
     public GameObject timer;
     public GameObject coinScore;
     /// <summary>
-    /// This sets startTime to zero, since x - x = 0.
+    /// Sets startTime back to zero.
     /// </summary>
-    void preStart() { startTime -= startTime; }
+    void preStart() { startTime = 0f; }
     // Start is called before the first frame update
     void Start()
     {
