@@ -19,9 +19,9 @@ public class StartAt00 : MonoBehaviour
         // and 7.5 s since the load, it shows "0:42.50".
         float t = Mathf.Round((Time.time - Time.timeSinceLevelLoad) * 100) / 100;
 
-        string minus = ((int)t / 60).ToString();
-        string sekunden = (t % 60).ToString("f2");
-        timerText.text = minus + ":" + sekunden;
+        string minutes = ((int)t / 60).ToString();
+        string seconds = (t % 60).ToString("f2");
+        timerText.text = minutes + ":" + seconds;
 
         
         // This runs every frame, so time stays frozen while the component is active.

@@ -29,9 +29,9 @@ public class timerLvl1 : MonoBehaviour
         // shows "1:15.26".
         float t = Mathf.Round((Time.time - startTime) * 100) / 100;
 
-        string minus = ((int)t / 60).ToString();
-        string sekunden = (t % 60).ToString("f2");
-        timerText.text = minus + ":" + sekunden;
+        string minutes = ((int)t / 60).ToString();
+        string seconds = (t % 60).ToString("f2");
+        timerText.text = minutes + ":" + seconds;
 
         
     }

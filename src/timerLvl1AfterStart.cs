@@ -15,9 +15,9 @@ public class timerLvl1AfterStart : timerLvl1
         // With startTime at 0, this is time since the game started.
         float t = Mathf.Round((Time.time - startTime) * 100) / 100;
 
-        string minus = ((int)t / 60).ToString();
-        string sekunden = (t % 60).ToString("f2");
-        timerText.text = minus + ":" + sekunden;
+        string minutes = ((int)t / 60).ToString();
+        string seconds = (t % 60).ToString("f2");
+        timerText.text = minutes + ":" + seconds;
         // Forced every frame, so a 0 or 0.3 set elsewhere lasts at most until this runs.
         Time.timeScale = 1f;
 

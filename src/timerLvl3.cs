@@ -17,9 +17,9 @@ public class timerLvl3 : MonoBehaviour
         // startTime stays 0, so the display follows Time.time. For example, 61.0 shows "1:1.00".
         float t = Mathf.Round((Time.time - startTime) * 100) / 100;
 
-        string minus = ((int)t / 60).ToString();
-        string sekunden = (t % 60).ToString("f2");
-        timerText.text = minus + ":" + sekunden;
+        string minutes = ((int)t / 60).ToString();
+        string seconds = (t % 60).ToString("f2");
+        timerText.text = minutes + ":" + seconds;
 
 
 

@@ -17,9 +17,9 @@ public class timerLvl6 : MonoBehaviour
         // startTime stays 0, so the display is Time.time. For example, 600 shows "10:0.00".
         float t = Mathf.Round((Time.time - startTime) * 100) / 100;
 
-        string minus = ((int)t / 60).ToString();
-        string sekunden = (t % 60).ToString("f2");
-        timerText.text = minus + ":" + sekunden;
+        string minutes = ((int)t / 60).ToString();
+        string seconds = (t % 60).ToString("f2");
+        timerText.text = minutes + ":" + seconds;
 
 
 
