@@ -12,7 +12,7 @@ public class arrowGoneAfter1sec : MonoBehaviour
     /// </summary>
     public void DestroylatformWithSpring()
     {
-        StartCoroutine(DestroyPlatform());
+        StartCoroutine(HideArrow());
     }
 
     void OnCollisionEnter2D(Collision2D col)
@@ -23,7 +23,7 @@ public class arrowGoneAfter1sec : MonoBehaviour
         }
     }
 
-    IEnumerator DestroyPlatform()
+    IEnumerator HideArrow()
     {
         // The wait is in real time, so it ends after 0.1 s even when time is paused or slowed.
         yield return new WaitForSecondsRealtime(0.1f);
