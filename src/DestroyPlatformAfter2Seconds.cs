@@ -16,7 +16,7 @@ public class DestroyPlatformAfter2Seconds : MonoBehaviour
     }
     void OnCollisionEnter2D(Collision2D col)
     {
-        if (col.transform.CompareTag("player"))
+        if (col.transform.CompareTag("player") || col.transform.CompareTag("whiteplayer"))
         {
             DestroylatformWithSpring();
         }

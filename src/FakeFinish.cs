@@ -12,7 +12,7 @@ public class FakeFinish : MonoBehaviour
 
     void OnCollisionEnter2D(Collision2D col)
     {
-        if (col.transform.CompareTag("player"))
+        if (col.transform.CompareTag("player") || col.transform.CompareTag("whiteplayer"))
         {
             Dflag.SetActive(false);
             Aflag.SetActive(true);

@@ -21,7 +21,7 @@ public class GameOve2Secondsr : MonoBehaviour
 
     public void OnCollisionEnter2D(Collision2D col)
     {
-        if (col.transform.CompareTag("player"))
+        if (col.transform.CompareTag("player") || col.transform.CompareTag("whiteplayer"))
         {
             playerIsDead = true;
             Destroy(cube.gameObject);

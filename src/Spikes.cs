@@ -12,7 +12,7 @@ public class Spikes : MonoBehaviour
 
     void OnCollisionEnter2D(Collision2D col)
     {
-        if (col.transform.CompareTag("player"))
+        if (col.transform.CompareTag("player") || col.transform.CompareTag("whiteplayer"))
         {
             gameOver.SetActive(true);
             Time.timeScale = 0f;

@@ -7,7 +7,7 @@ public class appearingSpike : MonoBehaviour
 
     void OnCollisionEnter2D(Collision2D col)
     {
-        if (col.transform.CompareTag("player"))
+        if (col.transform.CompareTag("player") || col.transform.CompareTag("whiteplayer"))
         {
             Spike.SetActive(true);
         }

@@ -17,7 +17,7 @@ public class arrowGoneAfter1sec : MonoBehaviour
 
     void OnCollisionEnter2D(Collision2D col)
     {
-        if (col.transform.CompareTag("player"))
+        if (col.transform.CompareTag("player") || col.transform.CompareTag("whiteplayer"))
         {
             DestroylatformWithSpring();
         }

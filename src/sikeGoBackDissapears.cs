@@ -8,7 +8,7 @@ public class sikeGoBackDissapears : MonoBehaviour
 
     void OnCollisionEnter2D(Collision2D col)
     {
-        if (col.transform.CompareTag("player"))
+        if (col.transform.CompareTag("player") || col.transform.CompareTag("whiteplayer"))
         {
             text.SetActive(false);
         }

@@ -73,6 +73,15 @@ public class JobTests : GameTest
         Assert.False(trap.gameOver.activeSelf);
         Frames();
         Assert.True(trap.gameOver.activeSelf);
+
+        var white = Add<GameOve2Secondsr>();
+        white.gameOver = Obj(active: false);
+        white.cube = Obj("whiteplayer");
+        Time.timeScale = 1;
+        Frames();
+        Engine.Touch(white.cube, white.gameObject);
+        Frames();
+        Assert.Equal((0f, false), (Time.timeScale, (bool)white.cube));
     }
 
     [Theory]
@@ -348,6 +357,10 @@ public class JobTests : GameTest
         Engine.Touch(player, timed.gameObject);
         Frames(4);
         Assert.False(timed.Platform.activeSelf);
+
+        spike.Spike.SetActive(false);
+        Engine.Touch(Obj("whiteplayer"), spike.gameObject);
+        Assert.True(spike.Spike.activeSelf);
     }
 
     [Fact]
