@@ -77,7 +77,6 @@ public class JobTests : GameTest
         var white = Add<GameOve2Secondsr>();
         white.gameOver = Obj(active: false);
         white.cube = Obj("whiteplayer");
-        Time.timeScale = 1;
         Frames();
         Engine.Touch(white.cube, white.gameObject);
         Frames();
